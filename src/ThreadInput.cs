@@ -16,7 +16,7 @@ namespace DrawingListUC
         public bool bDiagnosticMode;
         public int timeout;
         public int nestedScript;
-        public string commnadLineExePath = "";
+        public string commandLineExePath = "";
 
         public ThreadInput()
         {
