@@ -33,7 +33,7 @@ namespace DrawingListUC
             // Names get a day_hour_minute_second stamp, e.g. "Site_5_14_3_9.log". There is no
             // month or zero padding, so runs in the same second of the same day on different
             // months share a name.
-            _logFile = pathName + "\\" + strShortFilName + "_" + strDay + "_" + strHour + "_" + strMin + "_" + strSec + ".log";
+            _logFile = pathName + "\\" + strShortFilName + "_" + strDay + "_" + strHour + "_" + strMin + "_" + strSec + "." + logExt;
             // The writer is opened and closed straight away so the summary log exists even before
             // any drawing is logged.
             System.IO.StreamWriter writer = new System.IO.StreamWriter(_logFile, true);
@@ -42,7 +42,7 @@ namespace DrawingListUC
 
             // The detail log shares the summary's stamp, so the two files of one run can be
             // matched.
-            _logDetailFile = pathName + "\\" + strShortFilName + "_Detail_" + strDay + "_" + strHour + "_" + strMin + "_" + strSec + ".log";
+            _logDetailFile = pathName + "\\" + strShortFilName + "_Detail_" + strDay + "_" + strHour + "_" + strMin + "_" + strSec + "." + logExt;
             writer = new System.IO.StreamWriter(_logDetailFile, true);
             writer.WriteLine("");
             writer.WriteLine("");
